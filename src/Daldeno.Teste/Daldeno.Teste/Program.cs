@@ -280,6 +280,8 @@ namespace Daldeno.Teste
                         Console.WriteLine(" |                                                                            |");
                         Console.WriteLine(" |    [3]   Ajustar frete e logística cliente proposta                        |");
                         Console.WriteLine(" |                                                                            |");
+                        Console.WriteLine(" |    [4]   Cadastrar vendedor proposta                                       |");
+                        Console.WriteLine(" |                                                                            |");
                         Console.WriteLine(" |                                                                            |");
                         Console.WriteLine(" |    [0]   Retornar ao menu inicial                                          |");
                         Console.Write(" |    ");
@@ -308,6 +310,8 @@ namespace Daldeno.Teste
                             Prop.getPropostasPausadasValidas();
                         else if (option2.Equals("3"))
                             Prop.ajustarFreteELogisticaClienteProposta();
+                        else if (option2.Equals("4"))
+                            Prop.cadastrarVendedorProposta();
                         else
                             continue;
                         
