@@ -6,6 +6,53 @@ namespace Daldeno.Teste.Tests
 {
     public class SflTest
     {
+        private const string Operacoes = @"c:\temp\OPERACOES.txt";
+
+        [Fact]
+        public void CargaDoTabletTrazOsRegistrosPedidos()
+        {
+            Jobs.Sql("daldeno",
+                "delete from ldp_emitente where codEmitente = 1101",
+                "delete from ldp_repres where codRep = 11",
+                "insert into ldp_emitente (codEmitente, nomeAbrev) values (1101, 'CLI1101')",
+                "insert into ldp_repres (codRep, nomeAbrev) values (11, 'REP11')");
+
+            string saida = Jobs.Executa(Sfl.testeCarga, "ana", "1 2", "");
+
+            Assert.Contains("Tempo de espera: ", saida);
+            string[] resposta = File.ReadAllLines(Jobs.Resposta);
+            Assert.Contains("1|ana|1101|CLI1101", resposta);
+            Assert.Contains("2|ana|11|REP11", resposta);
+            Assert.DoesNotContain(resposta, l => l.StartsWith("3|"));
+        }
+
+        [Fact]
+        public void BateriaDeTestesMostraCadaChamada()
+        {
+            string saida = Jobs.Executa(Sfl.testeDesempenho, "ana", "2", "999", "");
+
+            Assert.Contains("Teste [0]: ", saida);
+            Assert.Contains("Teste [1]: ", saida);
+            Assert.DoesNotContain("Teste [2]", saida);
+            Assert.DoesNotContain("Ops!", saida);
+        }
+
+        [Fact]
+        public void ArquivoDePedidoEnviadoGravaORecibo()
+        {
+            File.WriteAllLines(Operacoes, new[] { "PED;1001;10001;5", "PED;1001;10003;2" });
+
+            Jobs.Executa(Sfl.processaArquivo, "", "ana");
+
+            Assert.Equal(new[] { "RECEBIDO|ana|2 LINHAS", "1|PED;1001;10001;5|OK", "2|PED;1001;10003;2|OK" }, File.ReadAllLines(Jobs.Resposta));
+
+            File.Delete(Operacoes);
+            string saida = Jobs.Executa(Sfl.processaArquivo, "", "ana", "");
+
+            Assert.Contains("Ops! deu erro", saida);
+            Assert.False(File.Exists(Jobs.Resposta));
+        }
+
         [Fact]
         public void PedidosDoTabletComStatusNoDatasul()
         {
