@@ -202,12 +202,9 @@ class Reader:
         return self.take(chars * 2).decode('utf-16-le')
 
     def value(self):
-        """One parameter: TYPE_INFO then its value, as a Python value."""
+        """One parameter as SqlClient sends it: TYPE_INFO then its value, as a Python value."""
         t = self.unpack('<B')
-        fixed = {0x30: '<B', 0x34: '<h', 0x38: '<i', 0x7F: '<q', 0x32: '<B', 0x3E: '<d', 0x3B: '<f'}
-        if t in fixed:
-            return self.unpack(fixed[t])
-        if t in (0x26, 0x68, 0x6D, 0x6F, 0x6E, 0x24):          # INTN BITN FLTN DATETIMN MONEYN GUID
+        if t in (0x26, 0x68, 0x6D, 0x6F):                          # INTN BITN FLTN DATETIMN
             self.take(1)
             raw = self.take(self.unpack('<B'))
             if not raw:
@@ -218,16 +215,8 @@ class Reader:
                 return raw != b'\x00'
             if t == 0x6D:
                 return struct.unpack('<d' if len(raw) == 8 else '<f', raw)[0]
-            if t == 0x6F:
-                if len(raw) == 4:
-                    days, minutes = struct.unpack('<HH', raw)
-                    return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, minutes=minutes)
-                days, ticks = struct.unpack('<iI', raw)
-                return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, milliseconds=round(ticks * 10 / 3))
-            if t == 0x6E:
-                hi, lo = struct.unpack('<iI', raw) if len(raw) == 8 else (0, struct.unpack('<i', raw)[0])
-                return decimal.Decimal((hi << 32) + lo).scaleb(-4)
-            return raw.hex()
+            days, ticks = struct.unpack('<iI', raw)
+            return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, milliseconds=round(ticks * 10 / 3))
         if t in (0x6A, 0x6C):                                      # DECIMALN NUMERICN
             _, _, scale = struct.unpack('<BBB', self.take(3))
             raw = self.take(self.unpack('<B'))
@@ -235,38 +224,10 @@ class Reader:
                 return None
             n = int.from_bytes(raw[1:], 'little')
             return decimal.Decimal(n if raw[0] else -n).scaleb(-scale)
-        if t in (0xE7, 0xEF, 0xA7, 0xAF, 0xA5, 0xAD):               # (N)(VAR)CHAR, VARBINARY, BINARY
-            maxlen = self.unpack('<H')
-            if t in (0xE7, 0xEF, 0xA7, 0xAF):
-                self.take(5)
-            if maxlen == 0xFFFF:
-                if self.unpack('<Q') == 0xFFFFFFFFFFFFFFFF:
-                    return None
-                raw = b''
-                while True:
-                    size = self.unpack('<I')
-                    if size == 0:
-                        break
-                    raw += self.take(size)
-            else:
-                size = self.unpack('<H')
-                if size == 0xFFFF:
-                    return None
-                raw = self.take(size)
-            if t in (0xE7, 0xEF):
-                return raw.decode('utf-16-le')
-            return raw.decode('latin-1') if t in (0xA7, 0xAF) else raw
-        if t in (0x28, 0x29, 0x2A, 0x2B):                          # DATE TIME DATETIME2 DATETIMEOFFSET
-            scale = 0 if t == 0x28 else self.unpack('<B')
-            raw = self.take(self.unpack('<B'))
-            if not raw:
-                return None
-            days = int.from_bytes(raw[-3:] if t != 0x2B else raw[-5:-2], 'little')
-            date = datetime.datetime(1, 1, 1) + datetime.timedelta(days=days)
-            if t == 0x28:
-                return date
-            units = int.from_bytes(raw[:len(raw) - 3 - (2 if t == 0x2B else 0)], 'little')
-            return date + datetime.timedelta(microseconds=units * 10 ** 6 // 10 ** scale)
+        if t == 0xE7:                                              # NVARCHAR
+            self.take(7)
+            size = self.unpack('<H')
+            return None if size == 0xFFFF else self.take(size).decode('utf-16-le')
         raise ValueError('parameter type 0x%02X not supported by the stand-in' % t)
 
 
