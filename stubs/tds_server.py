@@ -93,12 +93,6 @@ def open_database(name):
     return db
 
 
-def split_statements(sql):
-    """The statements of a batch, split at semicolons outside quotes and brackets."""
-    parts = re.findall(r"(?:'[^']*'|\[[^\]]*\]|\"[^\"]*\"|[^;'\[\"])+", sql)
-    return [p for p in parts if p.strip()]
-
-
 # ---- TDS encoding -----------------------------------------------------------------------------
 
 def us_varchar(s):
@@ -241,8 +235,7 @@ class Session(socketserver.BaseRequestHandler):
                 kind, payload = self.receive()
                 if kind is None:
                     return
-                handler = {0x12: self.prelogin, 0x10: self.login, 0x01: self.batch, 0x03: self.rpc,
-                           0x06: lambda p: done(0xFD, 0x20, 0, 0)}.get(kind)
+                handler = {0x12: self.prelogin, 0x10: self.login, 0x01: self.batch, 0x03: self.rpc}.get(kind)
                 try:
                     reply = handler(payload) if handler else error('message type %d not supported' % kind) + done(0xFD, 2, 0, 0)
                 except (ValueError, IndexError, struct.error) as e:
@@ -310,7 +303,7 @@ class Session(socketserver.BaseRequestHandler):
 
     def batch(self, payload):
         text = payload[struct.unpack('<I', payload[:4])[0]:].decode('utf-16-le')
-        return self.run(split_statements(text), {}, 0xFD) or done(0xFD, 0, 0, 0)
+        return self.run([text], {}, 0xFD)
 
     def rpc(self, payload):
         r = Reader(payload, struct.unpack('<I', payload[:4])[0])
@@ -323,7 +316,7 @@ class Session(socketserver.BaseRequestHandler):
             r.take(1)
             params.append((pname.lstrip('@'), r.value()))
         if name == 'sp_executesql':
-            statements, params = split_statements(params[0][1]), params[2:]
+            statements, params = [params[0][1]], params[2:]
         else:
             statements = PROCEDURES.get(name.replace('[', '').replace(']', '').split('.')[-1])
             if statements is None:
@@ -331,16 +324,12 @@ class Session(socketserver.BaseRequestHandler):
         return self.run(statements, dict(params), 0xFF) + struct.pack('<Bi', 0x79, 0) + done(0xFE, 0, 0, 0)
 
     def run(self, statements, params, token):
-        """Runs the statements; each answers with its rows (a SELECT) or its row count. In a batch
-        (token DONE) the last one closes the answer; in a procedure (DONEINPROC) DONEPROC does."""
-        out = b''
-        for i, sql in enumerate(statements):
-            more = 0x01 if token != 0xFD or i < len(statements) - 1 else 0
+        """Runs the statements; each answers with its rows (a SELECT) or its row count. A batch's one
+        statement (token DONE) closes the answer; in a procedure (DONEINPROC) DONEPROC does."""
+        out, more = b'', 0x01 if token != 0xFD else 0
+        for sql in statements:
             sql = translate(sql)
             first = sql.split(None, 1)[0].lower()
-            if first in ('set', 'use', 'begin', 'commit', 'rollback', 'print'):
-                out += done(token, more, 0, 0)
-                continue
             try:
                 cursor = self.db.execute(sql, params)
                 if cursor.description:
@@ -350,7 +339,7 @@ class Session(socketserver.BaseRequestHandler):
                     curcmd = {'insert': 0xC3, 'delete': 0xC4, 'update': 0xC5}.get(first, 0)
                     out += done(token, more | 0x10, curcmd, max(cursor.rowcount, 0))
             except (sqlite3.Error, ValueError) as e:
-                return out + error(str(e)) + done(token, (0x01 if token != 0xFD else 0) | 0x02, 0, 0)
+                return out + error(str(e)) + done(token, more | 0x02, 0, 0)
         return out
 
 
