@@ -34,8 +34,18 @@ namespace Daldeno.Integrate
             }
             catch (Exception e)
             {
+                // Um erro no envio do e-mail não toma o lugar do erro da integração.
                 if (enviaEmail)
-                    new SmtpClient().Send(email, email, "Daldeno.Integrate: erro na integração " + criticidade, e.ToString());
+                {
+                    try
+                    {
+                        using (SmtpClient smtp = new SmtpClient())
+                            smtp.Send(email, email, "Daldeno.Integrate: erro na integração " + criticidade, e.ToString());
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
                 throw;
             }
         }

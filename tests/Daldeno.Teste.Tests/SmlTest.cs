@@ -41,7 +41,7 @@ namespace Daldeno.Teste.Tests
         {
             Jobs.Sql("daldeno",
                 "delete from sop_metas where periodo = '3/01/2032'",
-                "insert into sop_metas (" + Colunas + ") values ('3/01/2032', '020001', 1, 2, 3, 4, 5, 50, 4.25, 7), ('3/01/2032', '020002', 1, 2, 3, 4, 5, 20, 1, 0)");
+                "insert into sop_metas (" + Colunas + ") values ('3/01/2032', '020001', 1, 2, 3, 4, 5, 50, 4.25, 7), ('3/01/2032', '020002', 1, 2, 3, 4, 5, 20, 1, 6)");
             Jobs.Progress("ems2espe-write",
                 "delete from pub.[ld-metas-metas] where [periodo] = '3/01/2032'",
                 "insert into pub.[ld-metas-metas] ([cod-canal], [cod-regiao], [cod-area], [cod-sub-canal], [cod-setor], [cod-cliente], [periodo], [it-codigo], [volume], [preco], [volume-add]) "
@@ -53,7 +53,7 @@ namespace Daldeno.Teste.Tests
             ConexaoProgress conn = new ConexaoProgress("ems2espe");
             DataTable metas = conn.ExecuteReading("select [it-codigo], [volume], [preco], [volume-add], [cod-cliente] from pub.[ld-metas-metas] where [periodo] = '3/01/2032' order by [it-codigo]").Tables[0];
             conn.FechaConexao();
-            Assert.Equal(new[] { "020001 50 4.25 7 999999", "020002 20 1 0 999999" },
+            Assert.Equal(new[] { "020001 50 4.25 7 999999", "020002 20 1 6 999999" },
                 metas.Rows.Cast<DataRow>().Select(r => r[0] + " " + N(r[1]) + " " + N(r[2]) + " " + N(r[3]) + " " + r[4]));
         }
 

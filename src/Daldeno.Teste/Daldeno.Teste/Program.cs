@@ -124,6 +124,7 @@ namespace Daldeno.Teste
 
                         Console.WriteLine("\n\n");
                         Console.WriteLine("  Aperte qualquer botão para retornar...");
+                        Console.ReadKey();
                         break;
 
                     case "2":
@@ -174,6 +175,7 @@ namespace Daldeno.Teste
 
                         Console.WriteLine("\n\n");
                         Console.WriteLine("  Aperte qualquer botão para retornar...");
+                        Console.ReadKey();
                         break;
 
                     case "3":
@@ -226,19 +228,26 @@ namespace Daldeno.Teste
                             try
                             {
                                 Console.WriteLine("  Parando serviço _DaldenoIntegrate...");
-                                var serv = new ServiceController("_DaldenoIntegrate");
-                                if (serv.Status == ServiceControllerStatus.Running) { serv.Stop(); Thread.Sleep(3000); }
-                                
+                                using (var serv = new ServiceController("_DaldenoIntegrate"))
+                                {
+                                    if (serv.Status == ServiceControllerStatus.Running) { serv.Stop(); Thread.Sleep(3000); }
 
-                                Console.WriteLine("  Integrando tabelas...");
-                                IntegrateTabelas tab = new IntegrateTabelas();
-                                tab.IntegrarWPedVenda(conn, base_selecionada);
-                                
-                                tab.Integrar(base_selecionada, IntegrateTabelas.Criticidade.CRITICO,      conn, "desenvolvimento@empresa.example", false, true);
-                                tab.Integrar(base_selecionada, IntegrateTabelas.Criticidade.NAO_CRITICO,  conn, "desenvolvimento@empresa.example", false, true);
-                                
-                                Console.WriteLine("  Reiniciando serviço _DaldenoIntegrate...");
-                                if (serv.Status == ServiceControllerStatus.Stopped) { Thread.Sleep(3000); serv.Start(); }
+                                    try
+                                    {
+                                        Console.WriteLine("  Integrando tabelas...");
+                                        IntegrateTabelas tab = new IntegrateTabelas();
+                                        tab.IntegrarWPedVenda(conn, base_selecionada);
+
+                                        tab.Integrar(base_selecionada, IntegrateTabelas.Criticidade.CRITICO,      conn, "desenvolvimento@empresa.example", false, true);
+                                        tab.Integrar(base_selecionada, IntegrateTabelas.Criticidade.NAO_CRITICO,  conn, "desenvolvimento@empresa.example", false, true);
+                                    }
+                                    finally
+                                    {
+                                        Console.WriteLine("  Reiniciando serviço _DaldenoIntegrate...");
+                                        serv.Refresh();
+                                        if (serv.Status == ServiceControllerStatus.Stopped) { Thread.Sleep(3000); serv.Start(); }
+                                    }
+                                }
 
                                 Console.WriteLine("  Finalizado!");
                                 Console.ReadLine();
@@ -262,6 +271,7 @@ namespace Daldeno.Teste
                         
                         Console.WriteLine("\n\n");
                         Console.WriteLine("  Aperte qualquer botão para retornar...");
+                        Console.ReadKey();
                         break;
 
 
@@ -317,6 +327,7 @@ namespace Daldeno.Teste
                         
                         Console.WriteLine("\n\n");
                         Console.WriteLine("  Aperte qualquer botão para retornar...");
+                        Console.ReadKey();
                         break;
 
                     default:

@@ -230,13 +230,13 @@ namespace Daldeno.Teste
             Console.WriteLine();
             Console.WriteLine("  Ajustar frete e logística cliente proposta");
             Console.WriteLine("  PREENCHIMENTO DE CAMPOS");
-            Console.Write("  CodEmitente:"); int codEmitente = Convert.ToInt32(Console.ReadLine());
-
-            Conexao sql = new Conexao();
-
-            Console.WriteLine("  Atualizando dados empresa daldeno (1)");
             try
             {
+                Console.Write("  CodEmitente:"); int codEmitente = Convert.ToInt32(Console.ReadLine());
+
+                Conexao sql = new Conexao();
+
+                Console.WriteLine("  Atualizando dados empresa daldeno (1)");
                 sql.AdicionaParametro("@codEmpresa", "daldeno");
                 sql.AdicionaParametro("@codEmitente", codEmitente);
                 sql.AdicionaParametro("@codEstabel", "1");

@@ -26,34 +26,34 @@ namespace Daldeno.Teste
                 string mes = Console.ReadLine();
 
                 Console.WriteLine("  Coletando arquivo...");
-                StreamReader sr = new StreamReader(@"c:\temp\import.csv");
-                string line = null;
-
-                string[] dadosLinha = null;
-
-                Console.WriteLine("  Iniciando conexão com a base...");
-                Console.WriteLine("  Importando metas...");
-
-                while ((line = sr.ReadLine()) != null)
+                using (StreamReader sr = new StreamReader(@"c:\temp\import.csv"))
                 {
-                    dadosLinha = line.Split(';');
+                    string line = null;
 
-                    Conexao conexao = new Conexao();
-                    conexao.AdicionaParametro("@periodo", new DateTime(Convert.ToInt32(ano), Convert.ToInt32(mes), 1));
-                    conexao.AdicionaParametro("@itCodigo", Convert.ToString(dadosLinha[0]).Trim().Length < 6 ? "0" + Convert.ToString(dadosLinha[0]).Trim() : Convert.ToString(dadosLinha[0]).Trim());
-                    conexao.AdicionaParametro("@codCanal", Convert.ToInt32(dadosLinha[1]));
-                    conexao.AdicionaParametro("@codRegiao", Convert.ToInt32(dadosLinha[2]));
-                    conexao.AdicionaParametro("@codArea", Convert.ToInt32(dadosLinha[3]));
-                    conexao.AdicionaParametro("@codSubCanal", Convert.ToInt32(dadosLinha[4]));
-                    conexao.AdicionaParametro("@codSetor", Convert.ToInt32(dadosLinha[5]));
-                    conexao.AdicionaParametro("@volMeta", Convert.ToDecimal(dadosLinha[6].Length > 0 ? dadosLinha[6] : "0"));
-                    conexao.AdicionaParametro("@precoMeta", Convert.ToDecimal(dadosLinha[7].Length > 0 ? dadosLinha[7] : "0"));
+                    string[] dadosLinha = null;
+
+                    Console.WriteLine("  Iniciando conexão com a base...");
+                    Console.WriteLine("  Importando metas...");
+
+                    while ((line = sr.ReadLine()) != null)
+                    {
+                        dadosLinha = line.Split(';');
+
+                        Conexao conexao = new Conexao();
+                        conexao.AdicionaParametro("@periodo", new DateTime(Convert.ToInt32(ano), Convert.ToInt32(mes), 1));
+                        conexao.AdicionaParametro("@itCodigo", Convert.ToString(dadosLinha[0]).Trim().Length < 6 ? "0" + Convert.ToString(dadosLinha[0]).Trim() : Convert.ToString(dadosLinha[0]).Trim());
+                        conexao.AdicionaParametro("@codCanal", Convert.ToInt32(dadosLinha[1]));
+                        conexao.AdicionaParametro("@codRegiao", Convert.ToInt32(dadosLinha[2]));
+                        conexao.AdicionaParametro("@codArea", Convert.ToInt32(dadosLinha[3]));
+                        conexao.AdicionaParametro("@codSubCanal", Convert.ToInt32(dadosLinha[4]));
+                        conexao.AdicionaParametro("@codSetor", Convert.ToInt32(dadosLinha[5]));
+                        conexao.AdicionaParametro("@volMeta", Convert.ToDecimal(dadosLinha[6].Length > 0 ? dadosLinha[6] : "0"));
+                        conexao.AdicionaParametro("@precoMeta", Convert.ToDecimal(dadosLinha[7].Length > 0 ? dadosLinha[7] : "0"));
 
 
-                    conexao.ExecuteReaderSp("sp_sml_insert_metas", baseDados);
+                        conexao.ExecuteReaderSp("sp_sml_insert_metas", baseDados);
+                    }
                 }
-
-                sr.Close();
 
                 Console.WriteLine("  Valores importados:");
                 string sql = @"select codCanal, sum(volMeta * precoMeta) from sop_metas where periodo=@periodo group by codCanal";
@@ -100,24 +100,24 @@ namespace Daldeno.Teste
             Console.Write("  Mes: ");
             string mes = Console.ReadLine();
 
-            DateTime periodo = new DateTime(Convert.ToInt32(ano), Convert.ToInt32(mes), 1);
-
-            Console.Write("  Iniciando export... ");
-
-            Conexao con = new Conexao();
             ConexaoProgress conOpen = new ConexaoProgress();
-
-            int retorno = 0;
-            string sqlPLAN =
-                String.Format(@" select codCanal, codRegiao, codArea, codSubCanal, codSetor,
-                                    itCodigo, periodo, ISNULL(volMeta,0) as 'volMeta', ISNULL(precoMeta,0) as 'precoMeta', ISNULL(volMetaAdd, 0) as 'volMetaAdd'
-                                    from sop_metas where periodo = '{0}'
-                                    and (volMeta <> 0 or precoMeta <> 0)", periodo.Month.ToString() + "/01/" + periodo.Year.ToString());
-
-            DataTable metas = con.ExecuteReader(sqlPLAN, (baseDados.Equals("daldeno") ? "daldeno" : "cavalo"));
-
             try
             {
+                DateTime periodo = new DateTime(Convert.ToInt32(ano), Convert.ToInt32(mes), 1);
+
+                Console.Write("  Iniciando export... ");
+
+                Conexao con = new Conexao();
+
+                int retorno = 0;
+                string sqlPLAN =
+                    String.Format(@" select codCanal, codRegiao, codArea, codSubCanal, codSetor,
+                                        itCodigo, periodo, ISNULL(volMeta,0) as 'volMeta', ISNULL(precoMeta,0) as 'precoMeta', ISNULL(volMetaAdd, 0) as 'volMetaAdd'
+                                        from sop_metas where periodo = '{0}'
+                                        and (volMeta <> 0 or precoMeta <> 0)", periodo.Month.ToString() + "/01/" + periodo.Year.ToString());
+
+                DataTable metas = con.ExecuteReader(sqlPLAN, (baseDados.Equals("daldeno") ? "daldeno" : "cavalo"));
+
                 conOpen.AbreConexao(baseDados.Equals("daldeno") ? "ems2espe-write" : "ems2espe-write-cavalo");
                 for (int i = 0; i < metas.Rows.Count; ++i)
                 {
@@ -138,12 +138,13 @@ namespace Daldeno.Teste
                     {
                         sqlPLAN =
                         String.Format(@" insert into pub.[ld-metas-metas] ([cod-canal], [cod-regiao],[cod-area], [cod-sub-canal],
-                                        [cod-setor], [cod-cliente], [periodo], [it-codigo], [volume], [preco]) values 
-                                        ({0},{1},{2},{3},{4},999999,'{5}','{6}',{7},{8})",
+                                        [cod-setor], [cod-cliente], [periodo], [it-codigo], [volume], [preco], [volume-add]) values 
+                                        ({0},{1},{2},{3},{4},999999,'{5}','{6}',{7},{8},{9})",
                         metas.Rows[i]["codCanal"].ToString(), metas.Rows[i]["codRegiao"].ToString(),
                         metas.Rows[i]["codArea"].ToString(), metas.Rows[i]["codSubCanal"].ToString(), metas.Rows[i]["codSetor"].ToString(),
                         periodo.Month.ToString() + "/01/" + periodo.Year.ToString(), metas.Rows[i]["itCodigo"].ToString().Replace("'", "''"),
-                        metas.Rows[i]["volMeta"].ToString().Replace(",", "."), metas.Rows[i]["precoMeta"].ToString().Replace(",", "."));
+                        metas.Rows[i]["volMeta"].ToString().Replace(",", "."), metas.Rows[i]["precoMeta"].ToString().Replace(",", "."),
+                        metas.Rows[i]["volMetaAdd"].ToString().Replace(",", "."));
 
                         conOpen.ExecuteWriting(sqlPLAN);
                     }
