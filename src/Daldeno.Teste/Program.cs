@@ -306,21 +306,21 @@ namespace Daldeno.Teste
                         Console.WriteLine(" |____________________________________________________________________________|");
                         Console.WriteLine();
                         Console.Write("  OPCAO: ");
-                        var option2 = Console.ReadLine();
+                        option = Console.ReadLine();
                         Console.WriteLine();
 
-                        if (option2.Equals("x"))
+                        if (option.Equals("x"))
                         {
                             sair = true;
                             break;
                         }
-                        else if (option2.Equals("1"))
+                        else if (option.Equals("1"))
                             Prop.verificaPedidosProcessados();
-                        else if (option2.Equals("2"))
+                        else if (option.Equals("2"))
                             Prop.getPropostasPausadasValidas();
-                        else if (option2.Equals("3"))
+                        else if (option.Equals("3"))
                             Prop.ajustarFreteELogisticaClienteProposta();
-                        else if (option2.Equals("4"))
+                        else if (option.Equals("4"))
                             Prop.cadastrarVendedorProposta();
                         else
                             continue;

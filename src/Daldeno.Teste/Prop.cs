@@ -9,7 +9,7 @@ namespace Daldeno.Teste
         public static void verificaPedidosProcessados()
         {
             ConexaoProgress conn = new ConexaoProgress("ems2espe");
-            ConexaoProgress conn2 = new ConexaoProgress("ems2espe-cavalo");
+            ConexaoProgress connCavalo = new ConexaoProgress("ems2espe-cavalo");
             try
             {
                 Conexao sql = new Conexao();
@@ -41,14 +41,12 @@ namespace Daldeno.Teste
                     var status_Daldeno = "";
                     var status_Cavalo   = "";
 
-                    var recLea = conn.ExecuteReading(comando).Tables[0];
-                    var recCav = conn2.ExecuteReading(comando).Tables[0];
+                    var recDaldeno = conn.ExecuteReading(comando).Tables[0];
+                    var recCavalo = connCavalo.ExecuteReading(comando).Tables[0];
 
-                    if (recLea.Rows.Count > 0)
+                    if (recDaldeno.Rows.Count > 0)
                     {
-                        var dt = recLea.Rows[0][0].ToString();
-
-                        if (recLea.Rows[0][0].ToString().Equals("True"))
+                        if (recDaldeno.Rows[0][0].ToString().Equals("True"))
                         {
                             var r = conn.ExecuteReading(
                                 string.Format(
@@ -72,13 +70,11 @@ namespace Daldeno.Teste
                     }
 
 
-                    if (recCav.Rows.Count > 0)
+                    if (recCavalo.Rows.Count > 0)
                     {
-                        var dt = recCav.Rows[0][0].ToString();
-
-                        if (recCav.Rows[0][0].ToString().Equals("True"))
+                        if (recCavalo.Rows[0][0].ToString().Equals("True"))
                         {
-                            var r = conn2.ExecuteReading(
+                            var r = connCavalo.ExecuteReading(
                                 string.Format(
                                     @" select [nr-pedido-ems] from  pub.[w-ped-venda] where [dt-emissao]='{0}' and [nome-abrev]='{1}' and [nr-pedido-palm]='{2}' WITH (NOLOCK)"
                                         , DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year, linha[2].ToString().Replace("'", "''"), linha[1].ToString())).Tables[0];
@@ -119,7 +115,7 @@ namespace Daldeno.Teste
             finally
             {
                 conn.FechaConexao();
-                conn2.FechaConexao();
+                connCavalo.FechaConexao();
             }
         }
 

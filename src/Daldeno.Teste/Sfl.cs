@@ -141,7 +141,6 @@ namespace Daldeno.Teste
                     DataTable dt_ped_palm = con_progress.ExecuteReading(_busca).Tables[0];
                     if (dt_ped_palm.Rows.Count > 0)
                     {
-                        string _processado = dt_ped_palm.Rows[0][0].ToString();
                         if (dt_ped_palm.Rows[0][0].ToString().Equals("True"))
                         {
                             DataTable dt_ped_txt = con_progress.ExecuteReading(String.Format(@" select [nr-pedido-ems] from  pub.[w-ped-venda] where [dt-emissao]='{0}' and [nome-abrev]='{1}' and [nr-pedido-palm]='{2}' WITH (NOLOCK)",

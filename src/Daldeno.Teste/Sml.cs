@@ -41,7 +41,7 @@ namespace Daldeno.Teste
 
                         Conexao conexao = new Conexao();
                         conexao.AdicionaParametro("@periodo", new DateTime(Convert.ToInt32(ano), Convert.ToInt32(mes), 1));
-                        conexao.AdicionaParametro("@itCodigo", Convert.ToString(dadosLinha[0]).Trim().Length < 6 ? "0" + Convert.ToString(dadosLinha[0]).Trim() : Convert.ToString(dadosLinha[0]).Trim());
+                        conexao.AdicionaParametro("@itCodigo", dadosLinha[0].Trim().Length < 6 ? "0" + dadosLinha[0].Trim() : dadosLinha[0].Trim());
                         conexao.AdicionaParametro("@codCanal", Convert.ToInt32(dadosLinha[1]));
                         conexao.AdicionaParametro("@codRegiao", Convert.ToInt32(dadosLinha[2]));
                         conexao.AdicionaParametro("@codArea", Convert.ToInt32(dadosLinha[3]));
@@ -72,7 +72,7 @@ namespace Daldeno.Teste
                     total += Convert.ToDecimal(row[1]);
                 }
                 Console.Write("  Total");
-                Console.Write("\t{0}", Convert.ToDecimal(total).ToString("N"));
+                Console.Write("\t{0}", total.ToString("N"));
                 Console.WriteLine();
 
                 Console.ReadLine();
